@@ -42,7 +42,7 @@ namespace MelvoTra.Tests
         // The last page the stand-in printed (PBM P4), as rows of dots
         static string LastPage(int pagesBefore)
         {
-            var pages = Directory.GetFiles(Environment.GetEnvironmentVariable("PRINTID_PRINTS"), "*.pbm").OrderBy(p => p).ToArray();
+            var pages = PageFiles();
             Assert.Equal(pagesBefore + 1, pages.Length);
 
             var data = File.ReadAllBytes(pages.Last());
@@ -55,9 +55,14 @@ namespace MelvoTra.Tests
                 (data[offset + y * rowBytes + x / 8] & (0x80 >> (x % 8))) != 0 ? '#' : '.').ToArray())));
         }
 
+        static string[] PageFiles()
+        {
+            return Directory.GetFiles(Environment.GetEnvironmentVariable("PRINTID_PRINTS"), "*.pbm").OrderBy(p => p).ToArray();
+        }
+
         static int Pages()
         {
-            return Directory.GetFiles(Environment.GetEnvironmentVariable("PRINTID_PRINTS"), "*.pbm").Length;
+            return PageFiles().Length;
         }
 
         static string[] Listed(PrintiDListLogo form)
