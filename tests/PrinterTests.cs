@@ -191,6 +191,14 @@ namespace MelvoTra.Tests
         [DllImport("libc")] static extern int unlockpt(int fd);
         [DllImport("libc")] static extern IntPtr ptsname(int fd);
         [DllImport("libc")] static extern int close(int fd);
+        [DllImport("libc")] static extern int read(int fd, byte[] buffer, int size);
+        [DllImport("libc")] static extern int readlink(string path, byte[] buffer, int size);
+
+        static string[] OpenFiles()
+        {
+            var buffer = new byte[256];
+            return Directory.GetFiles("/proc/self/fd").Select(fd => System.Text.Encoding.ASCII.GetString(buffer, 0, Math.Max(0, readlink(fd, buffer, buffer.Length)))).ToArray();
+        }
 
         [Fact]
         public void ARequestWithoutAReplyThrows()
@@ -208,6 +216,22 @@ namespace MelvoTra.Tests
             {
                 close(master);
             }
+        }
+
+        [Fact]
+        public void ASendCutOffByUnpluggingThrowsAndClosesThePort()
+        {
+            // a serial port whose other end takes a little of a long logo, then goes away
+            int master = posix_openpt(2);
+            Assert.True(master >= 0 && grantpt(master) == 0 && unlockpt(master) == 0);
+            string slave = Marshal.PtrToStringAnsi(ptsname(master));
+            var unplug = new System.Threading.Thread(() => { read(master, new byte[64], 64); close(master); });
+            unplug.Start();
+
+            // Mono reports the failed write as a timeout, Windows as an I/O error
+            Assert.ThrowsAny<SystemException>(() => new PrintiD(slave).SendLogo("U1", Block(576, 2000, 0, 0)));
+            Assert.True(unplug.Join(1000));
+            Assert.DoesNotContain(OpenFiles(), file => file.Split(' ')[0] == slave);
         }
     }
 }

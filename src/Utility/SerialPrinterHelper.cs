@@ -51,10 +51,12 @@ namespace MelvoTra
 
 		public static bool SendDataToPrinter(string printerDeviceID, byte[] data)
 		{
-			SerialPort newComPort = new SerialPort(printerDeviceID);
+			using (SerialPort newComPort = new SerialPort(printerDeviceID))
+			{
 			newComPort.Open();
 			newComPort.Write(data, 0, data.Length);
 			newComPort.Close();
+			}
 			return true;
 		}
 
