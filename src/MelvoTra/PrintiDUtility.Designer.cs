@@ -68,7 +68,7 @@ namespace MelvoTra
             // label1
             // 
             label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(48, (109 + 250));
+            label1.Location = new System.Drawing.Point(48, 359);
             label1.Name = "label1";
             label1.Size = new Size(75, 17);
             label1.TabIndex = 17;
@@ -77,7 +77,7 @@ namespace MelvoTra
             // label2
             // 
             label2.AutoSize = true;
-            label2.Location = new System.Drawing.Point(49, (160 + 250));
+            label2.Location = new System.Drawing.Point(49, 410);
             label2.Name = "label2";
             label2.Size = new Size(61, 17);
             label2.TabIndex = 19;
@@ -86,7 +86,7 @@ namespace MelvoTra
             // label5
             // 
             label5.AutoSize = true;
-            label5.Location = new System.Drawing.Point(49, (54 + 250));
+            label5.Location = new System.Drawing.Point(49, 304);
             label5.Name = "label5";
             label5.Size = new Size(61, 17);
             label5.TabIndex = 21;
@@ -148,7 +148,7 @@ namespace MelvoTra
             // resizeChkBox
             // 
             this.resizeChkBox.AutoSize = true;
-            this.resizeChkBox.Location = new System.Drawing.Point(46, (55 + 250));
+            this.resizeChkBox.Location = new System.Drawing.Point(46, 305);
             this.resizeChkBox.Name = "resizeChkBox";
             this.resizeChkBox.Size = new Size(70, 21);
             this.resizeChkBox.TabIndex = 7;
@@ -158,7 +158,7 @@ namespace MelvoTra
             // 
             // sizeNum
             // 
-            this.sizeNum.Location = new System.Drawing.Point(247, (53 + 250));
+            this.sizeNum.Location = new System.Drawing.Point(247, 303);
             this.sizeNum.Maximum = new decimal(new int[] {
             72, 0, 0, 0});
             this.sizeNum.Minimum = new decimal(new int[] {
@@ -173,7 +173,7 @@ namespace MelvoTra
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(305, (55 + 250));
+            this.label3.Location = new System.Drawing.Point(305, 305);
             this.label3.Name = "label3";
             this.label3.Size = new Size(30, 17);
             this.label3.TabIndex = 9;
@@ -211,7 +211,7 @@ namespace MelvoTra
             this.groupBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.groupBox1.Location = new System.Drawing.Point(12, 10);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size((381), 378);
+            this.groupBox1.Size = new Size(381, 378);
             this.groupBox1.TabIndex = 15;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Original";
@@ -221,7 +221,7 @@ namespace MelvoTra
             this.centerChkBox.AutoSize = true;
             this.centerChkBox.Checked = true;
             this.centerChkBox.CheckState = CheckState.Checked;
-            this.centerChkBox.Location = new System.Drawing.Point(46, (82 + 250));
+            this.centerChkBox.Location = new System.Drawing.Point(46, 332);
             this.centerChkBox.Name = "centerChkBox";
             this.centerChkBox.Size = new Size(69, 21);
             this.centerChkBox.TabIndex = 10;
@@ -241,7 +241,7 @@ namespace MelvoTra
             this.groupBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.groupBox2.Location = new System.Drawing.Point(425, 12);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new Size((381 + 11), 378 + 79);
+            this.groupBox2.Size = new Size(392, 457);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Processed";
@@ -253,20 +253,20 @@ namespace MelvoTra
             "Dithering",
             "Error diffusion",
             "None"});
-            this.halftoneComboBox.Location = new System.Drawing.Point((140), (51 + 250));
+            this.halftoneComboBox.Location = new System.Drawing.Point(140, 301);
             this.halftoneComboBox.Name = "halftoneComboBox";
-            this.halftoneComboBox.Size = new Size((190 + 12), 24);
+            this.halftoneComboBox.Size = new Size(202, 24);
             this.halftoneComboBox.TabIndex = 20;
             this.halftoneComboBox.SelectedIndexChanged += new System.EventHandler(this.HalftoneComboBox_SelectedIndexChanged);
             // 
             // contrastTrackBar
             // 
             this.contrastTrackBar.LargeChange = 20;
-            this.contrastTrackBar.Location = new System.Drawing.Point((140), (160 + 250));
+            this.contrastTrackBar.Location = new System.Drawing.Point(140, 410);
             this.contrastTrackBar.Maximum = 300;
             this.contrastTrackBar.Minimum = 100;
             this.contrastTrackBar.Name = "contrastTrackBar";
-            this.contrastTrackBar.Size = new Size((190 + 12), 45);
+            this.contrastTrackBar.Size = new Size(202, 45);
             this.contrastTrackBar.SmallChange = 20;
             this.contrastTrackBar.TabIndex = 18;
             this.contrastTrackBar.TickFrequency = 20;
@@ -276,10 +276,10 @@ namespace MelvoTra
             // brightnessTrackBar
             // 
             this.brightnessTrackBar.LargeChange = 10;
-            this.brightnessTrackBar.Location = new System.Drawing.Point((140), (109 + 250));
+            this.brightnessTrackBar.Location = new System.Drawing.Point(140, 359);
             this.brightnessTrackBar.Maximum = 100;
             this.brightnessTrackBar.Name = "brightnessTrackBar";
-            this.brightnessTrackBar.Size = new Size((190 + 12), 45);
+            this.brightnessTrackBar.Size = new Size(202, 45);
             this.brightnessTrackBar.SmallChange = 10;
             this.brightnessTrackBar.TabIndex = 16;
             this.brightnessTrackBar.TickFrequency = 10;
