@@ -19,10 +19,10 @@ namespace MelvoTra
 
         private void ChangeButtons()
         {
-            this.addLogoBtn.Enabled = (this.printiD == null) ? false : true;
-            this.deleteLogoBtn.Enabled = (this.printiD == null) ? false : true;
-            this.printLogoBtn.Enabled = (this.printiD == null) ? false : true;
-            this.deleteAllBtn.Enabled = (this.printiD == null) ? false : true;
+            this.addLogoBtn.Enabled = this.printiD != null;
+            this.deleteLogoBtn.Enabled = this.printiD != null;
+            this.printLogoBtn.Enabled = this.printiD != null;
+            this.deleteAllBtn.Enabled = this.printiD != null;
         }
 
         #endregion
