@@ -96,7 +96,7 @@ namespace MelvoTra
                 return;
             
             if (resizeChkBox.Checked)
-                processedImage = ResizeImage(originalImage, Convert.ToInt32(sizeNum.Value / 72 * new decimal(576)));
+                processedImage = ResizeImage(originalImage, Convert.ToInt32(sizeNum.Value / 72 * 576));
             else
                 processedImage = originalImage;
             
