@@ -80,8 +80,7 @@ namespace MelvoTra
 				newComPort.Open();
 				newComPort.Write(sendData, 0, sendData.Length);
 
-				string temp = newComPort.ReadTo("\0");
-				readData = Encoding.ASCII.GetBytes(temp);
+				readData = Encoding.ASCII.GetBytes(newComPort.ReadTo("\0"));
 
 				PrintByteArray(readData);
 
