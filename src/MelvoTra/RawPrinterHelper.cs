@@ -89,13 +89,13 @@ namespace MelvoTra
             
             int nLength = Convert.ToInt32(fs.Length);
 
-            Byte[] bytes2 = br.ReadBytes(nLength);
+            Byte[] bytes = br.ReadBytes(nLength);
 
             br.Close();
 
             pUnmanagedBytes = Marshal.AllocCoTaskMem(nLength);
             
-            Marshal.Copy(bytes2, 0, pUnmanagedBytes, nLength);
+            Marshal.Copy(bytes, 0, pUnmanagedBytes, nLength);
 
             success = SendBytesToPrinter(szPrinterName, pUnmanagedBytes, nLength);
             
